@@ -92,11 +92,11 @@ namespace IxvaRo
 				stop_watch.Start();
 				if (Statics.CurrentDownload == "Install_Mivarix_Client.exe")
 				{
-					web_client.DownloadFileAsync(new Uri("https://downloads.example/MivarixClient/Install_Mivarix_Client_old.exe"), "C:\\MivarixPrint\\MivarixDownloads\\Install_Mivarix_Client.exe");
+					web_client.DownloadFileAsync(new Uri(Statics.DownloadServer + "MivarixClient/Install_Mivarix_Client_old.exe"), "C:\\MivarixPrint\\MivarixDownloads\\Install_Mivarix_Client.exe");
 				}
 				else
 				{
-					web_client.DownloadFileAsync(new Uri("https://downloads.example/" + Statics.CurrentDownload), "C:\\MivarixPrint\\MivarixDownloads\\" + Statics.CurrentDownload);
+					web_client.DownloadFileAsync(new Uri(Statics.DownloadServer + Statics.CurrentDownload), "C:\\MivarixPrint\\MivarixDownloads\\" + Statics.CurrentDownload);
 				}
 				downloading = true;
 				download_state = 0;

@@ -383,7 +383,10 @@ namespace IxvaRo
         private void connectToDesk_Click(object sender, EventArgs e)
         {
             // This runs before any address is built or any winvnc process is stopped.
-            criticalFilesCheck();
+            if (!criticalFilesCheck())
+            {
+                return;
+            }
             string deskNumber = "";
             string tempDeskNumber = "";
 
@@ -511,7 +514,8 @@ namespace IxvaRo
         /// This solves the problem of ever accidentally deleting any of the basic critical files that
         /// the help desk needs in order to function. That's all this statically does.
         /// </summary>
-        private void criticalFilesCheck()
+        /// <returns>False when a file is missing and the program is exiting.</returns>
+        private bool criticalFilesCheck()
         {
             // Check if all critical files required to run the help desk exist, if not ask them to redownload it.
             List<string> failedChecking = new List<string>();
@@ -543,7 +547,9 @@ namespace IxvaRo
                 LogWriter.LogEntry("Missing critical files: " + string.Join(" | ", failedChecking.ToArray()));
                 MessageBox.Show("Missing critical files needed for the help desk to function. Please try downloading the help desk again.", "Critical Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Application.Exit();
+                return false;
             }
+            return true;
         }
     }
 }

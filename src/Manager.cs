@@ -801,9 +801,9 @@ namespace IxvaRo {
                             try {
                                 using (Process app = new Process()) {
                                     app.StartInfo.WorkingDirectory = toolkit;
-                                    // With shell execute, the default on .NET Framework, the bare
-                                    // file name is looked up in WorkingDirectory.
-                                    app.StartInfo.FileName = "MivarixPostGresToolKit.exe";
+                                    // Named by its full path: the working directory is not
+                                    // searched for a bare file name everywhere.
+                                    app.StartInfo.FileName = toolkit + "\\MivarixPostGresToolKit.exe";
                                     app.Start();
                                 }
                             }
