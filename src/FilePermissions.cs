@@ -24,8 +24,8 @@ namespace IxvaRo
         /// </summary>
         private bool skip { get; set; }
         /// <summary>
-        /// Set by any full-mode or print-folder step that reports failure. The completion handler
-        /// reads it to choose its message.
+        /// Cleared on every Process click and set by any full-mode or print-folder step that reports
+        /// failure. The completion handler reads it to choose its message.
         /// </summary>
         private bool errors { get; set; }
 
@@ -84,6 +84,7 @@ namespace IxvaRo
             process.Enabled = false;
             processing = true;
             skip = skip_checkbox.Checked;
+            errors = false;
             // Resets the bar to 0. With the default Maximum of 100, a -100 step always lands on
             // the Minimum.
             progressBar1.Increment(-100);
