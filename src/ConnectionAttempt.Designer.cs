@@ -49,7 +49,7 @@ namespace IxvaRo
             // 
             this.cancel.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.cancel.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cancel.Location = new System.Drawing.Point(158, 80);
+            this.cancel.Location = new System.Drawing.Point(158, 88);
             this.cancel.Name = "cancel";
             this.cancel.Size = new System.Drawing.Size(80, 24);
             this.cancel.TabIndex = 2;
@@ -67,7 +67,7 @@ namespace IxvaRo
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.MediumSeaGreen;
-            this.ClientSize = new System.Drawing.Size(399, 121);
+            this.ClientSize = new System.Drawing.Size(399, 131);
             this.ControlBox = false;
             this.Controls.Add(this.connecting_label);
             this.Controls.Add(this.cancel);

@@ -52,8 +52,10 @@ namespace IxvaRo
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "DrawTool";
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Pen Tool";
             this.TopMost = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

@@ -41,6 +41,7 @@ namespace IxvaRo
             this.networking_textbox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.networking_textbox.Size = new System.Drawing.Size(484, 361);
             this.networking_textbox.TabIndex = 0;
+            this.networking_textbox.TabStop = false;
             // 
             // Networking
             // 
