@@ -801,8 +801,8 @@ namespace IxvaRo {
                             try {
                                 using (Process app = new Process()) {
                                     app.StartInfo.WorkingDirectory = toolkit;
-                                    // Named by its full path: the working directory is not
-                                    // searched for a bare file name everywhere.
+                                    // Named by its full path: not every runtime looks for a
+                                    // bare file name in WorkingDirectory.
                                     app.StartInfo.FileName = toolkit + "\\MivarixPostGresToolKit.exe";
                                     app.Start();
                                 }

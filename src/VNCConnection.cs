@@ -13,7 +13,7 @@ namespace IxvaRo
         /// <summary>
         /// The port a listening VNC viewer waits on when the address names none.
         /// </summary>
-        public const int DefaultPort = 5500;
+        private const int DefaultPort = 5500;
 
         /// <summary>
         /// The winvnc started for this session.

@@ -8,6 +8,16 @@ namespace IxvaRo.Tests
 {
     public class LoaderTests
     {
+        /// <summary>
+        /// Shows the Loader, enters the desk number and clicks Connect.
+        /// </summary>
+        private static void Connect(Loader loader, int desk)
+        {
+            loader.Show();
+            Private.Get<NumericUpDown>(loader, "deskNumericUpDown").Value = desk;
+            Private.Click(loader, "connectToDesk_Click");
+        }
+
         private static string WinvncRunning()
         {
             return Machine.Shell("pgrep", "-f", "winvnc.exe -connect");
@@ -94,9 +104,7 @@ namespace IxvaRo.Tests
             using (Dialogs dialogs = new Dialogs())
             using (Loader loader = new Loader())
             {
-                loader.Show();
-                Private.Get<NumericUpDown>(loader, "deskNumericUpDown").Value = 4500;
-                Private.Click(loader, "connectToDesk_Click");
+                Connect(loader, 4500);
 
                 Assert.True(dialogs.Saw("Oops!: The number you entered: \"4500\", is not a valid help desk number."));
                 Assert.NotEqual(DialogResult.OK, loader.DialogResult);
@@ -118,9 +126,7 @@ namespace IxvaRo.Tests
                 using (Dialogs dialogs = new Dialogs())
                 using (Loader loader = new Loader())
                 {
-                    loader.Show();
-                    Private.Get<NumericUpDown>(loader, "deskNumericUpDown").Value = 1;
-                    Private.Click(loader, "connectToDesk_Click");
+                    Connect(loader, 1);
 
                     Assert.True(dialogs.Saw("Critical Error: Missing critical files needed for the help desk to function."));
                     Assert.Contains("Missing critical files: winvnc.exe", File.ReadAllText(log));
@@ -142,9 +148,7 @@ namespace IxvaRo.Tests
             using (Dialogs dialogs = new Dialogs())
             using (Loader loader = new Loader())
             {
-                loader.Show();
-                Private.Get<NumericUpDown>(loader, "deskNumericUpDown").Value = 2;
-                Private.Click(loader, "connectToDesk_Click");
+                Connect(loader, 2);
 
                 Assert.True(dialogs.Saw("Notice...: FinalTimeOut"));
                 Assert.NotEqual(DialogResult.OK, loader.DialogResult);
