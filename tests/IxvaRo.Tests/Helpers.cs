@@ -208,7 +208,8 @@ namespace IxvaRo.Tests
 
     /// <summary>
     /// Opens and retires the toolbar. Its two-second check runs on a timer shared by every
-    /// toolbar; tests run the check themselves with Tick, so the timer is kept off.
+    /// toolbar; tests run the check themselves with Tick, so the timer is kept off, and so is
+    /// the tray icon.
     /// </summary>
     public static class Toolbar
     {
@@ -217,6 +218,9 @@ namespace IxvaRo.Tests
             typeof(Manager).GetField("sessionEnding", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             Manager manager = new Manager();
             Timer().Enabled = false;
+            // Under a window manager with a system tray, Mono's finalizer spins at exit on a tray
+            // icon that was still shown when its toolbar was disposed.
+            Private.Get<NotifyIcon>(manager, "mtray").Visible = false;
             return manager;
         }
 
