@@ -77,6 +77,10 @@ namespace IxvaRo.Tests
                 Assert.Contains("icacls " + install + " /grant Everyone:F /T /C\n", machine.Commands);
                 Assert.Contains("attrib -R -S -H " + install + " /S /D\n", machine.Commands);
                 Assert.Contains("icacls C:\\MivarixPrint\\* /setowner Administrators /C\n", machine.Commands);
+
+                // Once the failing step passes, the next run in the same window ends clean.
+                Machine.Shell("touch", "C:\\MivarixPrint/InstallDir.ini");
+                Process(window, dialogs, "File permissions reset!");
             }
         }
 
