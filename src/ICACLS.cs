@@ -64,7 +64,6 @@ namespace IxvaRo
             catch (Exception ex)
             {
                 result.StdOut = program + " " + arguments + ": " + ex.Message;
-                LogWriter.Exception("Unable to run " + program + " " + arguments, ex, false);
             }
             if (!result.Success)
             {
