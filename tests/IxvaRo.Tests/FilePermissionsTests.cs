@@ -31,30 +31,23 @@ namespace IxvaRo.Tests
         [Fact]
         public void FastResetTakesThePathFromInstallDirIniAndSkipsPhotos()
         {
-            using (Machine machine = new Machine(driveC: true))
+            using (Machine machine = new Machine())
             using (Dialogs dialogs = new Dialogs())
             {
                 string install = Install(machine);
-                File.WriteAllText("/MivarixPrint/InstallDir.ini", "[Setup]\nInstallDir=" + install + "\n");
-                try
+                machine.DriveC(install);
+                using (FilePermissions window = new FilePermissions())
                 {
-                    using (FilePermissions window = new FilePermissions())
-                    {
-                        window.Show();
-                        Assert.Equal(install, Private.Get<TextBox>(window, "mivarix_path_box").Text);
-                        Process(window, dialogs, "File permissions reset!");
+                    window.Show();
+                    Assert.Equal(install, Private.Get<TextBox>(window, "mivarix_path_box").Text);
+                    Process(window, dialogs, "File permissions reset!");
 
-                        Assert.Equal(100, Private.Get<ProgressBar>(window, "progressBar1").Value);
-                        string output = Private.Get<TextBox>(window, "output_textbox").Text;
-                        Assert.Contains("processed file: " + install + "/mivarix.exe", output);
-                        Assert.Contains("Processing ownership on directory: " + install + "/data", output);
-                        Assert.DoesNotContain(install + "/photos", output);
-                        Assert.Contains("icacls " + install + " /setowner Administrators /C\n", machine.Commands);
-                    }
-                }
-                finally
-                {
-                    File.Delete("/MivarixPrint/InstallDir.ini");
+                    Assert.Equal(100, Private.Get<ProgressBar>(window, "progressBar1").Value);
+                    string output = Private.Get<TextBox>(window, "output_textbox").Text;
+                    Assert.Contains("processed file: " + install + "/mivarix.exe", output);
+                    Assert.Contains("Processing ownership on directory: " + install + "/data", output);
+                    Assert.DoesNotContain(install + "/photos", output);
+                    Assert.Contains("icacls " + install + " /setowner Administrators /C\n", machine.Commands);
                 }
             }
         }

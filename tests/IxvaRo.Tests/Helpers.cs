@@ -30,6 +30,7 @@ namespace IxvaRo.Tests
         /// </summary>
         public readonly string Root = "/ixvaro-test-" + Guid.NewGuid().ToString("N");
         public readonly string SystemRoot;
+        private const string InstallDirIni = "/MivarixPrint/InstallDir.ini";
         private readonly string oldDirectory = Environment.CurrentDirectory;
         private readonly string oldPath = Environment.GetEnvironmentVariable("PATH");
 
@@ -46,8 +47,23 @@ namespace IxvaRo.Tests
             Environment.CurrentDirectory = Path.Combine(Root, "work");
             if (driveC)
             {
-                Shell(Path.Combine(Top, "stubs", "drive-c"));
+                DriveC();
             }
+        }
+
+        /// <summary>
+        /// Lays out the C:\ folders as stubs/start does: /MivarixPrint/InstallDir.ini is written
+        /// naming installDir, or removed when it is null, then stubs/drive-c runs in the working folder.
+        /// </summary>
+        public void DriveC(string installDir = null)
+        {
+            Shell("rm", "-f", InstallDirIni);
+            if (installDir != null)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(InstallDirIni));
+                File.WriteAllText(InstallDirIni, "[Setup]\nInstallDir=" + installDir + "\n");
+            }
+            Shell(Path.Combine(Top, "stubs", "drive-c"));
         }
 
         /// <summary>
@@ -78,7 +94,7 @@ namespace IxvaRo.Tests
             Environment.SetEnvironmentVariable("PATH", oldPath);
             VNCConnection.StopServer();
             // rm does not follow the C: link that drive-c makes.
-            Shell("rm", "-rf", Root);
+            Shell("rm", "-rf", Root, InstallDirIni);
         }
 
         public static string Shell(string program, params string[] arguments)

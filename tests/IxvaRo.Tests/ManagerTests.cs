@@ -213,12 +213,18 @@ namespace IxvaRo.Tests
             using (Machine machine = new Machine(driveC: true))
             using (Dialogs dialogs = new Dialogs())
             {
-                string toolkit = Path.Combine(machine.Root, "Mivarix");
-                Directory.CreateDirectory(toolkit);
-                File.WriteAllText("/MivarixPrint/InstallDir.ini", "[Setup]\nInstallDir=" + toolkit + "\n");
                 Manager manager = Toolbar.Open();
                 try
                 {
+                    // No InstallDir.ini.
+                    Click(manager, "postgres_toolkit_menu");
+                    Assert.True(dialogs.Saw("Unable to find the Mivarix PostGreSQL toolkit."));
+
+                    // An install folder without the toolkit.
+                    dialogs.Seen.Clear();
+                    string toolkit = Path.Combine(machine.Root, "Mivarix");
+                    Directory.CreateDirectory(toolkit);
+                    machine.DriveC(toolkit);
                     Click(manager, "postgres_toolkit_menu");
                     Assert.True(dialogs.Saw("Unable to find the Mivarix PostGreSQL toolkit."));
 
@@ -230,7 +236,6 @@ namespace IxvaRo.Tests
                 }
                 finally
                 {
-                    File.Delete("/MivarixPrint/InstallDir.ini");
                     Toolbar.Close(manager);
                 }
             }
