@@ -199,11 +199,12 @@ namespace IxvaRo
             }
             // Filter non-digits.
             // We need to traverse the string backwards so as direct chars in the text
-            // can be deleted without loosing track of the index.
+            // can be deleted without loosing track of the index. Setting Text re-enters this
+            // filter, which may shorten the text below i, so i is checked against the length.
             for (int i = tb.Text.Length - 1; i > -1; i--)
             {
                 // Throw away non-digit characters.
-                if (!Char.IsDigit(tb.Text[i]))
+                if (i < tb.Text.Length && !Char.IsDigit(tb.Text[i]))
                 {
                     // Remove the char.
                     tb.Text = tb.Text.Remove(i, 1);
@@ -486,8 +487,17 @@ namespace IxvaRo
                     using (Process ourProcesses = process)
                     {
                         // Paths are compared in lower case, so only the winvnc.exe in ProgramPath
-                        // is left running.
-                        if (ourProcesses.MainModule.FileName.ToLower() != ourPath)
+                        // is left running. One whose module cannot be read (another account or
+                        // bitness) cannot be shown to be ours, so it counts as an extra one.
+                        string fileName = "";
+                        try
+                        {
+                            fileName = ourProcesses.MainModule.FileName;
+                        }
+                        catch (Win32Exception)
+                        {
+                        }
+                        if (fileName.ToLower() != ourPath)
                         {
                             // An extra one, kill it (we can't trust this one)
                             try

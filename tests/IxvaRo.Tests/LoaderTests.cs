@@ -84,6 +84,9 @@ namespace IxvaRo.Tests
                 TextBox port = Private.Get<TextBox>(loader, "ipPort");
                 port.Text = "55a0";
                 Assert.Equal("550", port.Text);
+                TextBox block = Private.Get<TextBox>(loader, "ipBlock0");
+                block.Text = "1.2.";
+                Assert.Equal("12", block.Text);
 
                 CheckBox local = Private.Get<CheckBox>(loader, "localCheckBox");
                 local.Checked = true;
