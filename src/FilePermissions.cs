@@ -163,15 +163,22 @@ namespace IxvaRo
             //Fast processing
             }else{
                 // Fast mode reports 10+10+30+30 = 80, plus 20 from the print folder, for exactly
-                // 100. Failures in this branch do not set errors. An exception skips the rest of
-                // the branch, but the print folder is still processed.
+                // 100. A failed step on the folder or a subfolder sets errors; a file type that the
+                // folder holds none of fails too, and does not. An exception sets errors and skips
+                // the rest of the branch, but the print folder is still processed.
                 try{
                     reset_ACL_backgroundWorker.ReportProgress(0, "Setting ownership on directory: " + path);
                     updateResult = icacls.SetOwner(path, SystemUser.Administrators, false);
+                    if (!updateResult.Success){
+                        errors = true;
+                    }
                     reset_ACL_backgroundWorker.ReportProgress(10, updateResult.StdOut);
 
                     reset_ACL_backgroundWorker.ReportProgress(0, "Setting access on directory: " + path);
                     updateResult = icacls.SetAccess(path, SystemUser.Everyone, false, false);
+                    if (!updateResult.Success){
+                        errors = true;
+                    }
                     reset_ACL_backgroundWorker.ReportProgress(10, updateResult.StdOut);
 
 
@@ -218,9 +225,15 @@ namespace IxvaRo
                             
                             reset_ACL_backgroundWorker.ReportProgress(0, "Processing ownership on directory: " + subdir);
                             updateResult = icacls.SetOwner(subdir, SystemUser.Administrators, true);
+                            if (!updateResult.Success){
+                                errors = true;
+                            }
                             reset_ACL_backgroundWorker.ReportProgress(0, updateResult.StdOut);
 
                             updateResult = icacls.SetAccess(subdir, SystemUser.Everyone, true, false);
+                            if (!updateResult.Success){
+                                errors = true;
+                            }
                             reset_ACL_backgroundWorker.ReportProgress(0, updateResult.StdOut);
                             
                         }
@@ -228,6 +241,7 @@ namespace IxvaRo
                     reset_ACL_backgroundWorker.ReportProgress(30, "0");
                     
                 }catch(Exception ex){
+                    errors = true;
                     LogWriter.Exception("There was a problem parsing sub directories in: " + path + ".", ex, false);
                 }
             }
@@ -317,8 +331,7 @@ namespace IxvaRo
             //Get rid of background worker thread
             reset_ACL_backgroundWorker.Dispose();
 
-            // Only errors decides the message, so fast-mode failures still end with the success
-            // text.
+            // Only errors decides the message.
             if (errors){
                 MessageBox.Show("File permissions but with errors. See log file for details.", "Information...", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }else{

@@ -48,6 +48,13 @@ namespace IxvaRo.Tests
                     Assert.Contains("Processing ownership on directory: " + install + "/data", output);
                     Assert.DoesNotContain(install + "/photos", output);
                     Assert.Contains("icacls " + install + " /setowner Administrators /C\n", machine.Commands);
+
+                    // icacls refuses the folder itself: the run ends with errors.
+                    string icacls = Path.Combine(machine.SystemRoot, "System32", "icacls.exe");
+                    File.Move(icacls, icacls + ".real");
+                    File.WriteAllText(icacls, "#!/bin/bash\n[ \"$1\" = '" + install + "' ] && exit 5\nexec '" + icacls + ".real' \"$@\"\n");
+                    Machine.Shell("chmod", "+x", icacls);
+                    Process(window, dialogs, "File permissions but with errors. See log file for details.");
                 }
             }
         }
