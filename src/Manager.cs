@@ -454,9 +454,9 @@ namespace IxvaRo {
                             app.WaitForExit();
                         }
                     }
-                    // WaitForStatus has no timeout, so this blocks the UI thread until the spooler
-                    // reports Stopped.
-                    spooler.WaitForStatus(ServiceControllerStatus.Stopped);
+                    // WaitForStatus blocks the UI thread until the spooler reports Stopped, or
+                    // throws after 15 seconds, so a stop that never comes is reported.
+                    spooler.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(15));
                     spooler.Refresh();
                 }
                 catch (Exception ex) { MessageBox.Show("There was a problem trying to clear items from the print queue." + Environment.NewLine + Convert.ToString(ex), "Error...", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -495,7 +495,7 @@ namespace IxvaRo {
                             app.WaitForExit();
                         }
                     }
-                    spooler.WaitForStatus(ServiceControllerStatus.Running);
+                    spooler.WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(15));
                     spooler.Refresh();
                 }
                 catch {

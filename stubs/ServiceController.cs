@@ -82,11 +82,16 @@ namespace System.ServiceProcess
             status = null;
         }
 
-        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
+            DateTime end = DateTime.Now + timeout;
             Refresh();
             while (Status != desiredStatus)
             {
+                if (DateTime.Now > end)
+                {
+                    throw new TimeoutException("Service " + ServiceName + " did not reach " + desiredStatus + " in time.");
+                }
                 Thread.Sleep(250);
                 Refresh();
             }

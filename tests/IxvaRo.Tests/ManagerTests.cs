@@ -167,6 +167,14 @@ namespace IxvaRo.Tests
                 Assert.Empty(Directory.GetFileSystemEntries(spool));
                 Assert.Equal("Running", machine.Service("Spooler"));
                 dialogs.WaitFor(() => Toolbar.Item<ToolStripMenuItem>(manager, "zombie").Enabled);
+
+                // Without cmd.exe the spooler never stops: after the wait the queue stays.
+                File.Delete(Path.Combine(machine.SystemRoot, "System32", "cmd.exe"));
+                File.WriteAllText(Path.Combine(spool, "00014.SPL"), "job");
+                Click(manager, "clear_queues");
+                dialogs.WaitFor(() => dialogs.Saw("There was a problem trying to clear items from the print queue."));
+                Assert.True(File.Exists(Path.Combine(spool, "00014.SPL")));
+                Assert.Equal("Running", machine.Service("Spooler"));
                 Toolbar.Close(manager);
             }
         }
