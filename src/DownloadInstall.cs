@@ -104,6 +104,9 @@ namespace IxvaRo
 			catch
 			{
 				stop_watch.Reset();
+				cancel.Enabled = false;
+				name_update_field.ReadOnly = false;
+				MessageBox.Show("An error occured while trying to download file.", "Notice...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 
@@ -120,10 +123,10 @@ namespace IxvaRo
 				double rate_of_download = e.BytesReceived / stop_watch.Elapsed.TotalSeconds;
 				label_rate.Text = (rate_of_download / 1024).ToString("0.00") + " kb/s";
 				var time_to_go = TimeSpan.FromSeconds((e.TotalBytesToReceive - e.BytesReceived) / rate_of_download);
-				string hours = time_to_go.Hours.ToString("00");
-				if (time_to_go.Hours > 99)
+				string hours = ((int)time_to_go.TotalHours).ToString("00");
+				if (time_to_go.TotalHours > 99)
 				{
-					hours = time_to_go.Hours.ToString("000");
+					hours = ((int)time_to_go.TotalHours).ToString("000");
 				}
 				time_remaining.Text = hours + "::" + time_to_go.Minutes.ToString("00") + "::" + time_to_go.Seconds.ToString("00") + " Remaining";
 				download_progressbar.Value = Convert.ToInt32(((percentage_complete / 100) * 400));

@@ -18,9 +18,10 @@ namespace IxvaRo {
         private DownloadInstall downloadInstallWindow;
         /// <summary>
         /// Static, so the timer and the handlers attached to it are shared by every Manager and
-        /// outlive any single instance. The interval is 2000 ms.
+        /// outlive any single instance. The interval is 2000 ms; it fires once, and each check
+        /// starts it again when done, so a busy UI thread does not pile up checks.
         /// </summary>
-        private static System.Timers.Timer logCheckTimer = new System.Timers.Timer(2000);
+        private static System.Timers.Timer logCheckTimer = new System.Timers.Timer(2000) { AutoReset = false };
 
         private FilePermissions filePermissionsWindow;
         /// <summary>
@@ -340,13 +341,17 @@ namespace IxvaRo {
                 // The annotation tool is shown only when the screenshot call succeeds and
                 // ProgramPath\Temp\fullscreen.bmp exists; otherwise nothing is shown.
                 if (File.Exists(Statics.ProgramPath + "\\Temp\\fullscreen.bmp")) {
-                        using (FileStream stream = new FileStream(Statics.ProgramPath + "\\Temp\\fullscreen.bmp", FileMode.Open, FileAccess.Read, FileShare.Read)) {
-                            d.pictureBox1.Image = Image.FromStream(stream);
+                        // The image is copied, as one read from a stream needs that stream open.
+                        using (FileStream stream = new FileStream(Statics.ProgramPath + "\\Temp\\fullscreen.bmp", FileMode.Open, FileAccess.Read, FileShare.Read))
+                        using (Image screenshot = Image.FromStream(stream)) {
+                            d.pictureBox1.Image = new Bitmap(screenshot);
                         }
 
                         d.ShowDialog();
                 }
             }
+            d.pictureBox1.Image?.Dispose();
+            d.Dispose();
         }
         #endregion
 
@@ -755,6 +760,8 @@ namespace IxvaRo {
                 }
             }
             catch {
+                MessageBox.Show("There was a problem restarting the Postgres service.", "We encountered a problem...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
             MessageBox.Show("Attempting to restart the Postgres service!", "Information...", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
