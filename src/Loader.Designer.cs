@@ -67,7 +67,7 @@ namespace IxvaRo
             this.deskNumericUpDown.Size = new System.Drawing.Size(95, 43);
             this.deskNumericUpDown.TabIndex = 0;
             this.deskNumericUpDown.Tag = "";
-            this.deskNumericUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.deskselectionbox_KeyDown);
+            this.deskNumericUpDown.KeyDown += new System.Windows.Forms.KeyEventHandler(this.deskNumericUpDown_KeyDown);
             // 
             // loaderLabel
             // 

@@ -170,13 +170,13 @@ namespace IxvaRo
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="System.Windows.Forms.KeyEventArgs"/> instance containing the event data.</param>
-        private void deskselectionbox_KeyDown(object sender, KeyEventArgs e)
+        private void deskNumericUpDown_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData != Keys.Back && e.KeyData != Keys.Delete && e.KeyData != Keys.Return)
             {
                 // The cap of 4 matches the control's Maximum of 9999. Back, Delete and Return are
                 // let through so a full box can still be edited and submitted.
-                if (deskNumericUpDown.Text.Length >= 4 || e.KeyValue == 109)
+                if (deskNumericUpDown.Text.Length >= 4 || e.KeyCode == Keys.Subtract)
                 {
                     e.SuppressKeyPress = true;
                     e.Handled = true;
@@ -193,7 +193,7 @@ namespace IxvaRo
         {
             // Any non-TextBox sender returns unchanged. Pasting "1a2" leaves "12".
             TextBox tb = sender as TextBox;
-            if (!(sender is TextBox))
+            if (tb == null)
             {
                 return;
             }
@@ -388,23 +388,23 @@ namespace IxvaRo
             {
                 return;
             }
+            string address = "";
             string deskNumber = "";
-            string tempDeskNumber = "";
 
             if (advancedCheckbox.Checked)
             {
-                deskNumber = usedAdvanced();
+                address = usedAdvanced();
             }
             else
             {
                 // NumericUpDown.Value is a decimal, so it is rounded before conversion. The
-                // Maximum of 9999 and the four-character cap in deskselectionbox_KeyDown keep it
+                // Maximum of 9999 and the four-character cap in deskNumericUpDown_KeyDown keep it
                 // inside int range.
                 int deskConversion = Convert.ToInt32(Math.Round(deskNumericUpDown.Value, 0));
-                deskNumber = useDeskNumber(deskConversion);
+                address = useDeskNumber(deskConversion);
                 // This stays "" in advanced mode, so ConnectionAttempt gets a number only when the
                 // desk number path was used.
-                tempDeskNumber = Convert.ToString(deskConversion);
+                deskNumber = Convert.ToString(deskConversion);
             }
             // Foreign servers are stopped before the connection dialog opens.
             winvncChecking();
@@ -412,7 +412,7 @@ namespace IxvaRo
             // The launcher stays hidden while the modal dialog is open. OK passes the result on,
             // and anything else resets the desk box and shows the launcher again.
             Hide();
-            ConnectionAttempt dialog = new ConnectionAttempt(true, deskNumber, tempDeskNumber, advancedCheckbox.Checked);
+            ConnectionAttempt dialog = new ConnectionAttempt(true, address, deskNumber, advancedCheckbox.Checked);
 
             if (dialog.ShowDialog() == DialogResult.OK)
             {
@@ -484,7 +484,7 @@ namespace IxvaRo
                 foreach (Process process in instances)
                 {
                     // Each Process is disposed after it is checked, whether or not it is killed.
-                    using (Process ourProcesses = process)
+                    using (process)
                     {
                         // Paths are compared in lower case, so only the winvnc.exe in ProgramPath
                         // is left running. One whose module cannot be read (another account or
@@ -492,7 +492,7 @@ namespace IxvaRo
                         string fileName = "";
                         try
                         {
-                            fileName = ourProcesses.MainModule.FileName;
+                            fileName = process.MainModule.FileName;
                         }
                         catch (Win32Exception)
                         {
@@ -502,7 +502,7 @@ namespace IxvaRo
                             // An extra one, kill it (we can't trust this one)
                             try
                             {
-                                ourProcesses.Kill();
+                                process.Kill();
                             }
                             catch (Win32Exception)
                             {
@@ -516,7 +516,6 @@ namespace IxvaRo
                         }
                     }
                 }
-                instances = null;
             }
         }
 
