@@ -156,7 +156,7 @@ namespace IxvaRo {
 
             //Start the timer! So it'll do all this over again in 2 seconds!
             if (!Statics.Disconnecting) { logCheckTimer.Enabled = true; }
-            else if (Statics.Disconnecting) { Hide(); }
+            else { Hide(); }
 
             // Re-evaluated every tick, so installing or removing the service updates the menus
             // within about two seconds.
@@ -562,34 +562,32 @@ namespace IxvaRo {
                 stop_watch.Stop();
 
                 if (stop_watch.ElapsedMilliseconds < 5000) {
-                    Keys keys = e.KeyCode;
-
-                    if (key_count == 1 && Convert.ToString(keys) == "S") {
+                    if (key_count == 1 && e.KeyCode == Keys.S) {
                         key_count = 2;
                         stop_watch.Reset();
                         stop_watch.Start();
                     }
-                    else if (key_count == 2 && Convert.ToString(keys) == "E") {
+                    else if (key_count == 2 && e.KeyCode == Keys.E) {
                         key_count = 3;
                         stop_watch.Reset();
                         stop_watch.Start();
                     }
-                    else if (key_count == 3 && Convert.ToString(keys) == "E") {
+                    else if (key_count == 3 && e.KeyCode == Keys.E) {
                         key_count = 4;
                         stop_watch.Reset();
                         stop_watch.Start();
                     }
-                    else if (key_count == 4 && Convert.ToString(keys) == "Y") {
+                    else if (key_count == 4 && e.KeyCode == Keys.Y) {
                         key_count = 5;
                         stop_watch.Reset();
                         stop_watch.Start();
                     }
-                    else if (key_count == 5 && Convert.ToString(keys) == "O") {
+                    else if (key_count == 5 && e.KeyCode == Keys.O) {
                         key_count = 6;
                         stop_watch.Reset();
                         stop_watch.Start();
                     }
-                    else if (key_count == 6 && Convert.ToString(keys) == "U") {
+                    else if (key_count == 6 && e.KeyCode == Keys.U) {
                         key_count = 0;
                         stop_watch.Reset();
                         Fun f = new Fun();
@@ -600,14 +598,13 @@ namespace IxvaRo {
                         stop_watch.Reset();
                     }
                 }
-                else if (stop_watch.ElapsedMilliseconds >= 5000) {
+                else {
                     key_count = 0;
                     stop_watch.Reset();
                 }
             }
             else {
-                Keys keys = e.KeyCode;
-                if (key_count == 0 && Convert.ToString(keys) == "I") {
+                if (key_count == 0 && e.KeyCode == Keys.I) {
                     key_count = 1;
                     stop_watch.Start();
                 }
