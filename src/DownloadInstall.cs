@@ -159,7 +159,7 @@ namespace IxvaRo
 						label_rate.Text = "0.00 kb/s";
 						try
 						{
-							using (Process p = Process.Start("C:\\MivarixPrint\\MivarixDownloads\\" + Statics.CurrentDownload))
+							using (Process.Start("C:\\MivarixPrint\\MivarixDownloads\\" + Statics.CurrentDownload))
 							{ }
 							this.Close();
 						}

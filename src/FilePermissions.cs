@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Diagnostics;
-using System.Management;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -201,11 +199,11 @@ namespace IxvaRo
                     foreach (KeyValuePair<string, string> fileType in fileTypes){
                         // "C:\Mivarix30" plus "\*.exe" gives "C:\Mivarix30\*.exe", so only
                         // top-level files of the listed types are handled.
-                        string path2 = path + fileType.Value;
-                        reset_ACL_backgroundWorker.ReportProgress(0, "Processing file: " + path2);
-                        updateResult = icacls.SetOwner(path2, SystemUser.Administrators, false);
+                        string filesPattern = path + fileType.Value;
+                        reset_ACL_backgroundWorker.ReportProgress(0, "Processing file: " + filesPattern);
+                        updateResult = icacls.SetOwner(filesPattern, SystemUser.Administrators, false);
                         reset_ACL_backgroundWorker.ReportProgress(0, updateResult.StdOut);
-                        updateResult = icacls.SetAccess(path2, SystemUser.Everyone, false, false);
+                        updateResult = icacls.SetAccess(filesPattern, SystemUser.Everyone, false, false);
                         reset_ACL_backgroundWorker.ReportProgress(0, updateResult.StdOut);
                     }
                     // The text "0" has length 1, so the progress handler moves the bar without
