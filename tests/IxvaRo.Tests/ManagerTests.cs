@@ -175,6 +175,7 @@ namespace IxvaRo.Tests
                 dialogs.WaitFor(() => dialogs.Saw("There was a problem trying to clear items from the print queue."));
                 Assert.True(File.Exists(Path.Combine(spool, "00014.SPL")));
                 Assert.Equal("Running", machine.Service("Spooler"));
+                dialogs.WaitFor(() => Toolbar.Item<ToolStripMenuItem>(manager, "clear_queues").Enabled);
                 Toolbar.Close(manager);
             }
         }
